@@ -22,5 +22,5 @@ video.SendMessage("Update");
 HZIncentivizedAd.Close(false);
 
 Console.WriteLine($"Frame rate {Application.targetFrameRate}, vSync {QualitySettings.vSyncCount}, complete {video.rewardedComplete}, cancelled {video.rewardedCanceledByUser}");
-await Task.Delay(2100);
+await Task.Delay(3000);
 Console.WriteLine($"Cancelled after 2 s: {video.rewardedCanceledByUser}");

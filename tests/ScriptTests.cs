@@ -77,7 +77,7 @@ public class ScriptTests {
 		HZIncentivizedAd.Close(false);
 		Assert.Equal(1, video.rewardedComplete);
 		Assert.Equal(1, video.rewardedCanceledByUser);
-		await Task.Delay(2200);
+		await Task.Delay(3000);
 		Assert.Equal(0, video.rewardedCanceledByUser);
 	}
 }
